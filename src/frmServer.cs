@@ -289,9 +289,18 @@ namespace Backup
                                 case "Brisanje":
                                     if (MessageBox.Show("Da li stvarno želite da obrišete podatke?", "Confirm delete", MessageBoxButtons.YesNo) == DialogResult.Yes)
                                     {
+                                        idServer = baza.selectNameServer(txtNameServer.Text.ToString()).Rows[0].ItemArray[0].ToString();
+                                        if (baza.SelectSiteByIdServer(idServer).Rows.Count == 0)
+                                        {
                                         baza.DeleteServer(oldNameSer, "sr");
                                         rowNumber--;
                                         Empty();
+                                        }
+                                        else
+                                        {
+                                            MessageBox.Show("Morate prvo obrisati sve sajtove koji su na ovom serveru pa tek onda server");
+                                            btnCancel_Click(sender, e);
+                                        }
                                     }
                                     break;
                                 default:

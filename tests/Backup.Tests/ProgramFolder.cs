@@ -65,6 +65,12 @@ namespace Backup.Tests
             }
         }
 
+        /// <summary>The first column of each row, for comparing a table at a glance.</summary>
+        protected string[] Column(string sql, params object[] values)
+        {
+            return Sql(sql, values).AsEnumerable().Select(row => row[0].ToString()).ToArray();
+        }
+
         protected object Scalar(string sql, params object[] values)
         {
             DataTable table = Sql(sql, values);
@@ -82,14 +88,20 @@ namespace Backup.Tests
             {
                 timer.Tick += (sender, e) =>
                 {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && seen.Add(f)).ToList())
+                    List<Form> open = Application.OpenForms.Cast<Form>().Where(f => f.Visible && !seen.Contains(f)).ToList();
+                    List<Form> boxes = open.Where(f => f.GetType().Name == "MessageBoxForm").ToList();
+                    foreach (Form box in boxes)
                     {
-                        if (form.GetType().Name == "MessageBoxForm")
-                        {
-                            Messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
-                            form.DialogResult = Answer;
-                        }
-                        else if (onDialog != null) onDialog(form);
+                        seen.Add(box);
+                        Messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                        box.DialogResult = Answer;
+                    }
+                    // A form whose Load shows a message box is handed on only once that is answered.
+                    if (boxes.Count > 0 || onDialog == null) return;
+                    foreach (Form form in open)
+                    {
+                        seen.Add(form);
+                        onDialog(form);
                     }
                 };
                 timer.Start();
