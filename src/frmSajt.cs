@@ -534,7 +534,7 @@ namespace Backup
             try
             {
                 if (baza.SelectServer() == null)
-                    MessageBox.Show("Nema podataka o remote serveru u bazi");
+                    MessageBox.Show("Nema podataka o serverima u bazi");
                 else
                 {
                     dtServer = baza.SelectServer();
@@ -560,7 +560,7 @@ namespace Backup
 
 
                 if (baza.SelectRemote() == null)
-                    MessageBox.Show("Nema podataka o serverima u bazi");
+                    MessageBox.Show("Nema podataka o remote serveru u bazi");
                 else
                 {
                     dtRemote = baza.SelectRemote();

@@ -60,6 +60,15 @@ namespace Backup.Tests
         }
 
         [Fact]
+        public void InsertWithNoRemoteSaysThatNoRemoteServerIsEntered()
+        {
+            Sql("DELETE FROM Remote");
+            frmSajt form = Open(new frmSajt(Folder, "en"));
+            Click(form, "btnInsert");
+            Assert.Equal(new[] { "Insert website information here.", "Nema podataka o remote serveru u bazi" }, Messages);
+        }
+
+        [Fact]
         public void EditChangesTheSiteFoundByItsOldDomainAndDeleteRemovesIt()
         {
             AddSites();
