@@ -67,14 +67,5 @@ namespace Backup.Tests
             Assert.Equal("The data have been deleted!", Messages[3]);
             Assert.Equal("", Remotes());
         }
-
-        [Fact]
-        public void MainWindowOpensTheRemoteServersForm()
-        {
-            frmMain main = Open(new frmMain());
-            string opened = null;
-            Run(() => Find<Button>(main, "btnRemote").PerformClick(), form => { opened = form.GetType().Name + ": " + form.Text; form.Close(); });
-            Assert.Equal("frmRemote: Easy CP Backup - Remote Server Administration", opened);
-        }
     }
 }

@@ -16,9 +16,9 @@ namespace Backup.Tests
             List<string> opened = new List<string>();
             Run(() => Find<Button>(main, "btnConfiguration").PerformClick(), form => { opened.Add(form.GetType().Name + ": " + form.Text); form.Close(); });
             Sql("UPDATE Settings SET Vrednost = ? WHERE Promenjiva = ?", "en", "Jezik");
-            Run(() => Find<Button>(main, "btnWorkLog").PerformClick(), form => { opened.Add(form.GetType().Name + ": " + form.Text); form.Close(); });
+            Run(() => Find<Button>(main, "btnRemote").PerformClick(), form => { opened.Add(form.GetType().Name + ": " + form.Text); form.Close(); });
 
-            Assert.Equal(new[] { "frmConfiguration: Easy CP Backup Podešavanja", "frmWorkLog: Easy CP Backup - Work Log" }, opened);
+            Assert.Equal(new[] { "frmConfiguration: Easy CP Backup Podešavanja", "frmRemote: Easy CP Backup - Remote Server Administration" }, opened);
         }
 
         [Fact]
