@@ -435,14 +435,15 @@ namespace Backup
             this.lblLast.Name = "lblLast";
             this.lblLast.Click += new EventHandler(this.lblLast_Click);
             // 
-            // Buttons: btnOK follows the last box in tab order.
+            // Buttons, after the boxes in tab order. In Insert and Edit the three buttons before OK
+            // are disabled, so Enter in the last box moves on to OK.
             // 
             Button[] buttons = { btnInsert, btnUpdate, btnDelete, btnOK, btnCancel, btnClose };
             for (int b = 0; b < buttons.Length; b++)
             {
                 buttons[b].Location = new Point(12 + b * 98, 235);
                 buttons[b].Size = new Size(90, 28);
-                buttons[b].TabIndex = 5 + (b + 3) % 6;
+                buttons[b].TabIndex = boxes.Length + b;
                 buttons[b].UseVisualStyleBackColor = true;
             }
             this.btnInsert.Name = "btnInsert";

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Xunit;
@@ -14,9 +15,10 @@ namespace Backup.Tests
             Assert.Equal("Podešavanja", Text(main, "btnConfiguration"));
 
             List<string> opened = new List<string>();
-            Run(() => Find<Button>(main, "btnConfiguration").PerformClick(), form => { opened.Add(form.GetType().Name + ": " + form.Text); form.Close(); });
+            Action<Form> record = form => { opened.Add(form.GetType().Name + ": " + form.Text); form.Close(); };
+            Run(() => Find<Button>(main, "btnConfiguration").PerformClick(), record);
             Sql("UPDATE Settings SET Vrednost = ? WHERE Promenjiva = ?", "en", "Jezik");
-            Run(() => Find<Button>(main, "btnRemote").PerformClick(), form => { opened.Add(form.GetType().Name + ": " + form.Text); form.Close(); });
+            Run(() => Find<Button>(main, "btnRemote").PerformClick(), record);
 
             Assert.Equal(new[] { "frmConfiguration: Easy CP Backup Podešavanja", "frmRemote: Easy CP Backup - Remote Server Administration" }, opened);
         }
