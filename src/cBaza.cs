@@ -887,13 +887,13 @@ namespace Backup
             }
             catch (SQLiteException ex)
             {
-                // Unlike UpdateServer, a SQL error here reaches only the debug output. The user
-                // sees no message, and ikom stays 0.
-                Debug.WriteLine(ex.Message);
+                // As in UpdateServer, a SQL error is shown in the database's own wording, and
+                // ikom stays 0.
+                MessageBox.Show(ex.Message);
             }
             catch (Exception exc)
             {
-                Debug.WriteLine(exc.Message);
+                MessageBox.Show(exc.Message);
             }
 
             // brise komandu iz memorije
@@ -994,12 +994,12 @@ namespace Backup
             }
             catch (SQLiteException ex)
             {
-                // A SQL error reaches only the debug output, and the user is not told.
-                Debug.WriteLine(ex.Message);
+                // A SQL error is shown to the user in the database's own wording.
+                MessageBox.Show(ex.Message);
             }
             catch (Exception exc)
             {
-                Debug.WriteLine(exc.Message);
+                MessageBox.Show(exc.Message);
             }
 
             // brise komandu iz memorije
@@ -1192,13 +1192,12 @@ namespace Backup
             }
             catch (SQLiteException ex)
             {
-                // A SQL error reaches only the debug output. The user sees neither message,
-                // because the switch is skipped.
-                Debug.WriteLine(ex.Message);
+                // A SQL error skips the switch, so the database's own message is shown instead.
+                MessageBox.Show(ex.Message);
             }
             catch (Exception exc)
             {
-                Debug.WriteLine(exc.Message);
+                MessageBox.Show(exc.Message);
             }
 
             // brise komandu iz memorije
@@ -1292,12 +1291,12 @@ namespace Backup
             }
             catch (SQLiteException ex)
             {
-                // A SQL error reaches only the debug output, and the user is not told.
-                Debug.WriteLine(ex.Message);
+                // A SQL error is shown to the user in the database's own wording.
+                MessageBox.Show(ex.Message);
             }
             catch (Exception exc)
             {
-                Debug.WriteLine(exc.Message);
+                MessageBox.Show(exc.Message);
             }
 
             // brise komandu iz memorije
@@ -1439,12 +1438,12 @@ namespace Backup
             }
             catch (SQLiteException ex)
             {
-                // A SQL error, such as one raised by a constraint, reaches only the debug output.
-                Debug.WriteLine(ex.Message);
+                // A SQL error, such as one raised by a constraint, is shown to the user.
+                MessageBox.Show(ex.Message);
             }
             catch (Exception exc)
             {
-                Debug.WriteLine(exc.Message);
+                MessageBox.Show(exc.Message);
             }
 
             // brise komandu iz memorije
@@ -1514,12 +1513,12 @@ namespace Backup
             }
             catch (SQLiteException ex)
             {
-                // A SQL error reaches only the debug output.
-                Debug.WriteLine(ex.Message);
+                // A SQL error is shown to the user.
+                MessageBox.Show(ex.Message);
             }
             catch (Exception exc)
             {
-                Debug.WriteLine(exc.Message);
+                MessageBox.Show(exc.Message);
             }
 
             // brise komandu iz memorije
@@ -1588,12 +1587,12 @@ namespace Backup
             }
             catch (SQLiteException ex)
             {
-                // A SQL error reaches only the debug output, and the user is not told.
-                Debug.WriteLine(ex.Message);
+                // A SQL error is shown to the user in the database's own wording.
+                MessageBox.Show(ex.Message);
             }
             catch (Exception exc)
             {
-                Debug.WriteLine(exc.Message);
+                MessageBox.Show(exc.Message);
             }
 
             // brise komandu iz memorije

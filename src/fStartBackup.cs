@@ -124,8 +124,11 @@ namespace Backup
         {
             int rowNumS =  i;
             dtRemote = baza.selectIdRemote(dtSite.Rows[j].ItemArray[2].ToString());
-            postString = "http://" + dtServer.Rows[rowNumS].ItemArray[2].ToString() + ":2082/frontend/x3/backup/dofullbackup.html?server=" + dtRemote.Rows[0].ItemArray[1].ToString() + "&user=" + HttpUtility.UrlEncode(dtRemote.Rows[0].ItemArray[3].ToString()) + "&pass=" + HttpUtility.UrlEncode(dtRemote.Rows[0].ItemArray[4].ToString()) + "&port=" + dtRemote.Rows[0].ItemArray[2].ToString() + "&rdir=" + dtRemote.Rows[0].ItemArray[5].ToString() + "&dest=scp&email=" + dtSite.Rows[j].ItemArray[4].ToString();
-            AddressBarChanged(postString);         
+            if (dtRemote.Rows.Count > 0)
+            {
+                postString = "http://" + dtServer.Rows[rowNumS].ItemArray[2].ToString() + ":2082/frontend/x3/backup/dofullbackup.html?server=" + dtRemote.Rows[0].ItemArray[1].ToString() + "&user=" + HttpUtility.UrlEncode(dtRemote.Rows[0].ItemArray[3].ToString()) + "&pass=" + HttpUtility.UrlEncode(dtRemote.Rows[0].ItemArray[4].ToString()) + "&port=" + dtRemote.Rows[0].ItemArray[2].ToString() + "&rdir=" + HttpUtility.UrlEncode(dtRemote.Rows[0].ItemArray[5].ToString()) + "&dest=scp&email=" + HttpUtility.UrlEncode(dtSite.Rows[j].ItemArray[4].ToString());
+                AddressBarChanged(postString);         
+            }
             timerDofullbackup.Stop();
             timerSwitchaccount.Start();
 

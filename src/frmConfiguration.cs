@@ -120,6 +120,7 @@ namespace Backup
             if (updateResult == 1 && updateResult2 == 1)
             {
                 ChangeLanguage(jezik);
+                lang = jezik;
                 switch (jezik)
                 {
                     case "en":

@@ -100,7 +100,7 @@ namespace Backup
                 // The grid form returns -1 when no row was chosen, and in that case the current
                 // record stays on screen.
                 if (forma.RowIndex != -1)
-                    TextBoxFill(forma.RowIndex);
+                    TextBoxFill(rowNumber = forma.RowIndex);
             }
             //oslobadjanje resursa koje forma koristi
             forma.Dispose();
@@ -129,8 +129,8 @@ namespace Backup
         private void lblNext_Click(object sender, EventArgs e)
         {
             // Forward navigation stops at the last row. With 5 rows, rowNumber 4 stays at 4 and
-            // rowNumber 3 becomes 4.
-            if (rowNumber == (maxRowNum - 1))
+            // rowNumber 3 becomes 4; a rowNumber past the end after a delete goes back to 4.
+            if (rowNumber >= (maxRowNum - 1))
                 rowNumber = maxRowNum - 1;
             else
                 rowNumber = rowNumber + 1;

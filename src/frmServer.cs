@@ -139,7 +139,7 @@ namespace Backup
             frmServerDataGrid frmsd = new frmServerDataGrid(path, lang);
             if (frmsd.ShowDialog() == DialogResult.Cancel)
             {
-                if (frmsd.RowIndex != -1) TextBoxFill(frmsd.RowIndex);
+                if (frmsd.RowIndex != -1) TextBoxFill(rowNumber = frmsd.RowIndex);
             }
             frmsd.Dispose();
         }
@@ -374,7 +374,7 @@ namespace Backup
         private void lblNext_Click(object sender, EventArgs e)
         {
             // Stops on the last row. maxRowNum is the count from the last TextBoxFill.
-            if (rowNumber == maxRowNum - 1) rowNumber = maxRowNum - 1;
+            if (rowNumber >= maxRowNum - 1) rowNumber = maxRowNum - 1;
             else rowNumber++;
 
             TextBoxFill(rowNumber);

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -47,6 +48,26 @@ namespace Backup.Tests
             Click(form, "btnOK");
             Assert.Equal("vault.example.org 2222 scp2 secret2 /vault | store.example.org 22 u p /s", Remotes());
             Assert.Equal(new[] { "Do you really want to change the data?", "The data have been modified!" }, Messages);
+        }
+
+        [Fact]
+        public void InsertAndEditThatTheDatabaseRefusesShowItsError()
+        {
+            Sql("INSERT INTO Remote VALUES (NULL, ?, ?, ?, ?, ?)", "backup.example.org", "22", "scp", "secret", "/backups");
+            Sql("INSERT INTO Remote VALUES (NULL, ?, ?, ?, ?, ?)", "store.example.org", "22", "u", "p", "/s");
+            Sql("CREATE UNIQUE INDEX RemoteName ON Remote(Name)");
+            frmRemote form = Open(new frmRemote(Folder, "en"));
+            Click(form, "btnInsert");
+            Type(form, "store.example.org", "22", "scp", "secret", "/backups");
+            Click(form, "btnOK");
+            Assert.Contains("UNIQUE constraint failed", Messages.Last());
+
+            Click(form, "lblFirst");
+            Click(form, "btnUpdate");
+            Type(form, "store.example.org");
+            Click(form, "btnOK");
+            Assert.Equal("Do you really want to change the data?", Messages[Messages.Count - 2]);
+            Assert.Contains("UNIQUE constraint failed", Messages.Last());
         }
 
         [Fact]

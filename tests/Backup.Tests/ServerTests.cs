@@ -94,6 +94,9 @@ namespace Backup.Tests
             frmServer form = Open(new frmServer(Folder, "en"));
             Run(() => Find<Button>(form, "btnDataGrid").PerformClick(), grid => ClickRow(grid, 1));
             Assert.Equal("Beta", Text(form, "txtNameServer"));
+            Click(form, "btnInsert");
+            Click(form, "btnCancel");
+            Assert.Equal("Beta", Text(form, "txtNameServer"));
         }
     }
 }

@@ -86,6 +86,40 @@ namespace Backup.Tests
         }
 
         [Fact]
+        public void NextAfterDeletingTheLastSiteStopsAtTheSiteNowLast()
+        {
+            AddSites();
+            frmSajt form = Open(new frmSajt(Folder, "en"));
+            Click(form, "lblLast");
+            Click(form, "btnDelete");
+            Click(form, "btnOK");
+            Click(form, "lblNext");
+            Click(form, "lblNext");
+            Click(form, "lblNext");
+            Assert.Equal("one.example.com", Text(form, "txtDomen"));
+        }
+
+        [Fact]
+        public void InsertAndEditThatTheDatabaseRefusesShowItsError()
+        {
+            AddSites();
+            Sql("CREATE UNIQUE INDEX SiteDomen ON Site(Domen)");
+            frmSajt form = Open(new frmSajt(Folder, "en"));
+            Click(form, "btnInsert");
+            Find<TextBox>(form, "txtDomen").Text = "two.example.com";
+            Find<TextBox>(form, "txtEmail").Text = "new@example.com";
+            Click(form, "btnOK");
+            Assert.Contains("UNIQUE constraint failed", Messages.Last());
+
+            Click(form, "lblFirst");
+            Click(form, "btnUpdate");
+            Find<TextBox>(form, "txtDomen").Text = "two.example.com";
+            Click(form, "btnOK");
+            Assert.Equal("Do you really want to change the data?", Messages[Messages.Count - 2]);
+            Assert.Contains("UNIQUE constraint failed", Messages.Last());
+        }
+
+        [Fact]
         public void GridButtonShowsTheSitePickedInTheGrid()
         {
             AddSites();
