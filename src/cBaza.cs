@@ -638,11 +638,10 @@ namespace Backup
         /// <summary>
         /// Metoda koja prikuplja podatke sa Remote upita filtrirano selektovanim imenom.
         /// </summary>
-        /// <param name="idRemote">Ime koje nam sluzi sa filtriranje rezultata SQL upita</param>
+        /// <param name="nameRemote">Ime koje nam sluzi sa filtriranje rezultata SQL upita</param>
         /// <returns>Vraca data tabelu sa svim podacima iz Remote tabele koji zadovoljavaju filtraciju</returns>
-        public DataTable selectNameRemote(string idRemote)
+        public DataTable selectNameRemote(string nameRemote)
         {
-            // The argument idRemote is compared with the Name column, not with idRemote.
             dtRemoteName = new DataTable();
             daRemoteName = new SQLiteDataAdapter();
             komRemote = new SQLiteCommand();
@@ -655,7 +654,7 @@ namespace Backup
                 komRemote.Connection = conBackupData;
 
                 //prosledjuje parametre SQL-u
-                pNameRemoteSite.Value = idRemote;
+                pNameRemoteSite.Value = nameRemote;
 
                 // upit koji se izvrsava u degi
                 komRemote.CommandText = "select * from Remote where Name=? ";
