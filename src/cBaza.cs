@@ -76,8 +76,8 @@ namespace Backup
         
         private SQLiteCommand komSettings;
         private DataTable dtSettings;
-        private SQLiteParameter pBrzina;
-        private SQLiteParameter pJezik;
+        private SQLiteParameter pVrednost;
+        private SQLiteParameter pPromenjiva;
 
         
         private SQLiteDataAdapter daRemoteId;
@@ -1309,41 +1309,41 @@ namespace Backup
         /// <summary>
         /// Metoda koja menja kolonu Vrednost u Settings tabeli
         /// </summary>
-        /// <param name="brzina">Nova vrednost podesavanja</param>
-        /// <param name="jezik">Ime podesavanja koje se menja</param>
+        /// <param name="vrednost">Nova vrednost podesavanja</param>
+        /// <param name="promenjiva">Ime podesavanja koje se menja</param>
         /// <returns>Broj izmenjenih redova</returns>
-        public int UpdateSettings(string brzina, string jezik)
+        public int UpdateSettings(string vrednost, string promenjiva)
         {
             // The -1 is overwritten with 0 before the query runs. So a failure and a missing
             // setting both return 0, and only a successful match returns a positive count.
             int ikom=-1;
 
-            //komRemote deklaracija komande za update podataka u Settings tabeli
-            komRemote = new SQLiteCommand();
+            //komSettings deklaracija komande za update podataka u Settings tabeli
+            komSettings = new SQLiteCommand();
 
             // link na konekciju za rad sa bazom
-            komRemote.Connection = conBackupData;
+            komSettings.Connection = conBackupData;
 
 
             // instanciranje instance klase
-            pBrzina = new SQLiteParameter();
-            // brzina carries the new value and jezik carries the setting name. Despite the names,
-            // any setting can be updated this way.
-            pJezik = new SQLiteParameter();
+            pVrednost = new SQLiteParameter();
+            // vrednost carries the new value and promenjiva carries the setting name, so any
+            // setting can be updated this way.
+            pPromenjiva = new SQLiteParameter();
 
             // prosledjivanje vrednosti parametrima
-            pBrzina.Value = brzina;
+            pVrednost.Value = vrednost;
             // The order matters here too: the first "?" is Vrednost and the second is the
             // Promenjiva key.
-            pJezik.Value = jezik;
+            pPromenjiva.Value = promenjiva;
 
             //UPDATE komanda
-            komRemote.CommandText = "UPDATE Settings SET Vrednost=? WHERE Promenjiva=?";
+            komSettings.CommandText = "UPDATE Settings SET Vrednost=? WHERE Promenjiva=?";
 
             // prosledjivanje vrednosti parametrima
-            komRemote.Parameters.Add(pBrzina);
+            komSettings.Parameters.Add(pVrednost);
             // The value is added first and the key second, following the statement.
-            komRemote.Parameters.Add(pJezik);
+            komSettings.Parameters.Add(pPromenjiva);
 
             //promenjiva za izmenu red u tabeli
              ikom = 0;
@@ -1352,7 +1352,7 @@ namespace Backup
             try
             {
                 // izvrsavanje SQL upita i DataAdapter objekta i vraca se int vrednost
-                 ikom = komRemote.ExecuteNonQuery();
+                 ikom = komSettings.ExecuteNonQuery();
                 
             }
             catch (SQLiteException ex)
@@ -1366,7 +1366,7 @@ namespace Backup
             }
 
             // brise komandu iz memorije
-            komRemote.Dispose();
+            komSettings.Dispose();
 
             // vraca da li je izvrsena komanda
             return ikom;
