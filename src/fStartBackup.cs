@@ -87,7 +87,6 @@ namespace Backup
 
         private void timerSwitchaccount_Tick(object sender, EventArgs e)
         {
-            int rowNumS = i;           
             j++;
             int numSite = dtSite.Rows.Count;
             if (j != numSite)
@@ -112,7 +111,7 @@ namespace Backup
             }
             else
             {
-                postString = "http://" + dtServer.Rows[rowNumS].ItemArray[2].ToString() + ":2082/frontend/x3/switchaccount.html?user=" + dtSite.Rows[j].ItemArray[5].ToString();
+                postString = "http://" + dtServer.Rows[i].ItemArray[2].ToString() + ":2082/frontend/x3/switchaccount.html?user=" + dtSite.Rows[j].ItemArray[5].ToString();
                 AddressBarChanged(postString);
                 timerSwitchaccount.Stop();
                 timerDofullbackup.Start();
@@ -122,11 +121,10 @@ namespace Backup
 
         private void timerDofullbackup_Tick(object sender, EventArgs e)
         {
-            int rowNumS =  i;
             dtRemote = baza.selectIdRemote(dtSite.Rows[j].ItemArray[2].ToString());
             if (dtRemote.Rows.Count > 0)
             {
-                postString = "http://" + dtServer.Rows[rowNumS].ItemArray[2].ToString() + ":2082/frontend/x3/backup/dofullbackup.html?server=" + dtRemote.Rows[0].ItemArray[1].ToString() + "&user=" + HttpUtility.UrlEncode(dtRemote.Rows[0].ItemArray[3].ToString()) + "&pass=" + HttpUtility.UrlEncode(dtRemote.Rows[0].ItemArray[4].ToString()) + "&port=" + dtRemote.Rows[0].ItemArray[2].ToString() + "&rdir=" + HttpUtility.UrlEncode(dtRemote.Rows[0].ItemArray[5].ToString()) + "&dest=scp&email=" + HttpUtility.UrlEncode(dtSite.Rows[j].ItemArray[4].ToString());
+                postString = "http://" + dtServer.Rows[i].ItemArray[2].ToString() + ":2082/frontend/x3/backup/dofullbackup.html?server=" + dtRemote.Rows[0].ItemArray[1].ToString() + "&user=" + HttpUtility.UrlEncode(dtRemote.Rows[0].ItemArray[3].ToString()) + "&pass=" + HttpUtility.UrlEncode(dtRemote.Rows[0].ItemArray[4].ToString()) + "&port=" + dtRemote.Rows[0].ItemArray[2].ToString() + "&rdir=" + HttpUtility.UrlEncode(dtRemote.Rows[0].ItemArray[5].ToString()) + "&dest=scp&email=" + HttpUtility.UrlEncode(dtSite.Rows[j].ItemArray[4].ToString());
                 AddressBarChanged(postString);         
             }
             timerDofullbackup.Stop();
@@ -233,20 +231,19 @@ namespace Backup
             return datum;
         }
 
-        private void Log(String text)
+        private void Log(String logText)
         {
-            string logText = text;
-            string path = "BKP_" + Date() + ".log";
+            string logFile = "BKP_" + Date() + ".log";
             try
             {
                 StreamWriter sw;
-                if (File.Exists(path))
+                if (File.Exists(logFile))
                 {
-                    sw = File.AppendText(path);
+                    sw = File.AppendText(logFile);
                 }
                 else
                 {
-                    sw = new StreamWriter(path);
+                    sw = new StreamWriter(logFile);
                 }
                 if ((logText.CompareTo("Poceo sa radom") == 0) || (logText.Length == 0))
                 {
