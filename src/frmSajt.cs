@@ -233,8 +233,6 @@ namespace Backup
        
         private void btnOK_Click(object sender, EventArgs e)
         {
-            string old;//stara vrednost podatka o nazivu servera
-            string cmbValue;//nova vrednost podatka o nazivu servera
             // OK acts only when every required field is filled; on a failed check the mode stays
             // unchanged so the user can correct the input.
             if (ValidateInput() == 0)
@@ -244,8 +242,6 @@ namespace Backup
                     dtSiteServer = new DataTable();
                     dtSiteRemote = new DataTable();
                     
-                    cmbValue = cmbServer.Text.ToString();
-                    old = cmbRemote.Text.ToString();
                     // Both lookups go from the names shown in the combo boxes to rows of cBaza;
                     // Rows[0] is read below, so an unknown name yields an exception that the catch
                     // turns into a message box.
