@@ -332,7 +332,7 @@ namespace Backup
         /// </summary>
         private void txt_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13) // znak za enter je (char)13
+            if (e.KeyChar == (char)Keys.Enter) // znak za enter je (char)13
             {
                 SelectNextControl((Control)sender, true, true, false, false);
             }

@@ -593,7 +593,7 @@ namespace Backup
         /// </summary>
         private void txtNameServer_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13) // znak za enter je (char)13
+            if (e.KeyChar == (char)Keys.Enter) // znak za enter je (char)13
             {
                 txtAddress.Focus();
             }
@@ -601,7 +601,7 @@ namespace Backup
 
         private void txtAddress_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13) // znak za enter je (char)13
+            if (e.KeyChar == (char)Keys.Enter) // znak za enter je (char)13
             {
                 txtUsername.Focus();
             }
@@ -609,7 +609,7 @@ namespace Backup
 
         private void txtUsername_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13) // znak za enter je (char)13
+            if (e.KeyChar == (char)Keys.Enter) // znak za enter je (char)13
             {
                 txtPassword.Focus();
             }
@@ -617,7 +617,7 @@ namespace Backup
 
         private void txtPassword_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13) // znak za enter je (char)13
+            if (e.KeyChar == (char)Keys.Enter) // znak za enter je (char)13
             {
                 btnOK.Focus();
             }
